@@ -1,7 +1,5 @@
 using UnityEngine;
 
-public enum BlockType{Green,Red,Hole,Red_Clickable}
-public enum GravityType{None,Up,Down,Left,Right}
 /// <summary>
 /// Physics block whose constant force and face turn follow GravityType, which must be set before
 /// Awake runs.

@@ -7,5 +7,6 @@ public enum BlockType {
 	Blue,
 	Green,
 	Red,
-	Red_Clickable
+	Red_Clickable,
+	Hole
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-public enum BorderType{Border,Trail}
 public class BorderCollider : MonoBehaviour {
 	public BorderType BorderType;
 	public void OnTriggerEnter2D(Collider2D collision)

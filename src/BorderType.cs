@@ -7,5 +7,7 @@ public enum BorderType {
 	Top,
 	Bottom,
 	Left,
-	Right
+	Right,
+	Border,
+	Trail
 }

@@ -29,10 +29,10 @@ public class MusicManager : SingletonPrefab<MusicManager> {
     }
 
     /// <summary>
-    /// Checks once a second; i is the index in musicMain of the clip now set.
+    /// Checks once a second; i is the index in musicMain of the clip now set, -1 before the first.
     /// </summary>
     IEnumerator Playlist() {
-        int i = 0;
+        int i = -1;
         while (true) {
             yield return new WaitForSeconds(1f);
             
