@@ -19,15 +19,8 @@ namespace UnityEngine
 
         internal Object Copy() => (Object)MemberwiseClone();
 
-        public static void Destroy(Object obj)
-        {
-            if (obj is GameObject gameObject)
-                gameObject.Remove();
-            else if (obj is Component component)
-                component.gameObject.components.Remove(component);
-            if (!(obj is null))
-                obj.destroyed = true;
-        }
+        // The scripts destroy only GameObjects, with their children and components.
+        public static void Destroy(Object obj) => ((GameObject)obj).Remove();
 
         public static void Destroy(Object obj, float t) => Host.Later(t, () => Destroy(obj));
 
