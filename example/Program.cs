@@ -180,7 +180,7 @@ public static class Program
                     Input.AddTouch(TouchPhase.Ended, point);
                     return true;
                 case "click":
-                    Object.FindObjectsOfType<Button>().First(b => b.name == words[1]).onClick.Invoke();
+                    Named(words[1]).GetComponent<Button>().onClick.Invoke();
                     return true;
                 case "push":
                     Named(words[1]).GetComponent<Rigidbody2D>().velocity = new Vector2(float.Parse(words[2]), float.Parse(words[3]));
