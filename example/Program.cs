@@ -16,10 +16,7 @@ public static class Program
 
     static void Main()
     {
-        BuildMenu();
-        Host.Frame();
-        // The level loads after the menu, once ShopManager has read the saved decor.
-        BuildLevel();
+        LoadScene();
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -30,7 +27,16 @@ public static class Program
         }
     }
 
-    public static void BuildMenu()
+    // The menu, its first frame, then the level: it loads after the menu, once ShopManager has read
+    // the saved decor.
+    public static void LoadScene()
+    {
+        BuildMenu();
+        Host.Frame();
+        BuildLevel();
+    }
+
+    static void BuildMenu()
     {
         Screen.SetResolution(1280, 720, false);
         var camera = new GameObject("Main Camera");
@@ -87,7 +93,7 @@ public static class Program
         gameplay.howToPlayWindows = new[] { new HowToPlayWindow { levelNumber = 0, window = window } };
     }
 
-    public static void BuildLevel()
+    static void BuildLevel()
     {
         LevelButton(0, StatusLevel.NotCompleted);
         LevelButton(1, StatusLevel.Complete);

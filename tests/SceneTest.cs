@@ -18,13 +18,11 @@ public abstract class SceneTest
         LoadScene();
     }
 
-    // As the game's start: the menu, its first frame, then the level.
+    // As the game's next start.
     protected static void LoadScene()
     {
         Host.Clear();
-        Program.BuildMenu();
-        Host.Frame();
-        Program.BuildLevel();
+        Program.LoadScene();
     }
 
     protected static void Click(string buttonName) => Program.Named(buttonName).GetComponent<Button>().onClick.Invoke();
