@@ -40,7 +40,7 @@ public class BlockSoundController : MonoBehaviour {
 	{
 		print(hitClip);
 		if (!audioSourceOther.isPlaying)
-			audioSourceOther.PlayOneShot(hitClip, 1);
+			PlayHitSound();
 	}
 
 	public void FallingBegin()

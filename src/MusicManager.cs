@@ -124,19 +124,19 @@ public class MusicManager : SingletonPrefab<MusicManager> {
     }
 
     /// <summary>
-    /// Moves the volume linearly from start to end over about time seconds. With music on, a fade
-    /// in goes from 0.5 to 1.
+    /// Moves the volume linearly from start to end over about time seconds, times the music volume
+    /// read each step: with music on, a fade in goes from 0.5 to 1; with music off it stays 0.
     /// </summary>
     IEnumerator FadeAudio(float time, Fade fadeType) {
-        float start = (fadeType == Fade.In ? 0.5f : GetVolumeMusic());
-        float end = (fadeType == Fade.In ? GetVolumeMusic() : 0.5f);
+        float start = (fadeType == Fade.In ? 0.5f : 1f);
+        float end = (fadeType == Fade.In ? 1f : 0.5f);
 
         float i = 0f;
         // time must be positive.
         float step = 1f / time;
         while (i <= 1f) {
             i += step * Time.deltaTime;
-            currentAudoSourceMusic.volume = Mathf.Lerp(start, end, i);
+            currentAudoSourceMusic.volume = Mathf.Lerp(start, end, i) * GetVolumeMusic();
             yield return new WaitForSeconds(step * Time.deltaTime);
         }
     }

@@ -21,7 +21,7 @@ public class ShopManager : Singleton<ShopManager>
     private int activeDecor;
     private GameObject[] decorGameObjects;
     private int[] statusDecors;
-    private DecorableFace[] facesInGUI;
+    private DecorableFace[] facesInGUI = new DecorableFace[0];
 
     void Start()
     {
@@ -171,6 +171,7 @@ public class ShopManager : Singleton<ShopManager>
                 if (ScoreManager.ClaimScore(price))
                 {
                     SetStatusActive(selectedDecor);
+                    SetDecor(facesInGUI);
                     PlayerPrefsX.SetIntArray("decorInfo_", statusDecors);
 
                     UpdateSelectedDecorView();
@@ -187,7 +188,7 @@ public class ShopManager : Singleton<ShopManager>
 
     public void SetDecor(DecorableFace decorableObject, bool isSpriteRenderer = false)
     {
-        // Slot 0 ("none") adds nothing here.
+        // Slot 0 ("none") only clears the face.
         if (activeDecor != 0)
         {
             if (isSpriteRenderer)
@@ -240,6 +241,8 @@ public class ShopManager : Singleton<ShopManager>
                 decoration.transform.SetParent(container.transform, false);
             }
         }
+        else
+            Utils.ClearTransform(decorableObject.transform);
     }
 
     public void SetDecor(DecorableFace[] decorableObjects)

@@ -21,4 +21,17 @@ public class MusicTests : SceneTest
         Host.Run(11);
         Assert.Equal(new[] { "theme1", "theme2", "theme1" }, Played("MusicManager"));
     }
+
+    [Fact]
+    public void MusicSwitchedOffDuringAFadeStaysSilentThroughTheNextFades()
+    {
+        AudioSource music = Program.Named("MusicManager").GetComponentInChildren<AudioSource>();
+        Host.Run(1.5f);
+        Click("music");
+        for (int frame = 0; frame < 6 * 60; frame++)
+        {
+            Host.Frame();
+            Assert.Equal(0, music.volume);
+        }
+    }
 }

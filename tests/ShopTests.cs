@@ -26,11 +26,12 @@ public class ShopTests : SceneTest
         Assert.Equal(899, PlayerPrefs.GetInt(Vars.PLAYER_SCORE));
         Assert.Equal(1, PlayerPrefs.GetInt(Vars.ACTIVE_DECOR));
         Assert.Equal(new[] { "buy" }, Played("SoundManager"));
-        Assert.Equal(0, ShopFace.childCount);
+        Assert.Equal("StarsOnGui(Clone)", ShopFace.GetChild(0).GetChild(0).name);
 
         Click("prev");
         Click("choose");
         Assert.Equal(0, PlayerPrefs.GetInt(Vars.ACTIVE_DECOR));
+        Assert.Equal(0, ShopFace.childCount);
         Click("next");
         Click("choose");
         Assert.Equal(1, PlayerPrefs.GetInt(Vars.ACTIVE_DECOR));
