@@ -58,14 +58,14 @@ public class ShopManager : Singleton<ShopManager>
         }
 
         // Инициализируем покупки
-        statusDecors = PlayerPrefsX.GetIntArray("decorInfo_", 2, decorGameObjects.Length);
+        statusDecors = PlayerPrefsX.GetIntArray("decorInfo_", (int)StatusDecor.Locked, decorGameObjects.Length);
 
         bool isFirstStartApp = PlayerPrefsX.GetBool("isFirstStartApp", true);
         // On the first launch the free "none" slot becomes the chosen item, so there is always
         // something chosen.
         if (isFirstStartApp)
         {
-            statusDecors[0] = 0;
+            statusDecors[0] = (int)StatusDecor.Active;
             PlayerPrefsX.SetBool("isFirstStartApp", false);
         }
 
@@ -272,7 +272,7 @@ public class ShopManager : Singleton<ShopManager>
         {
             if (i == selectedDecor)
             {
-                statusDecors[i] = 0;
+                statusDecors[i] = (int)StatusDecor.Active;
                 activeDecor = i;
                 PlayerPrefsX.SetInt("activeDecor", activeDecor);
 
@@ -284,11 +284,11 @@ public class ShopManager : Singleton<ShopManager>
             {
                 case StatusDecor.Active:
                 case StatusDecor.NotActive:
-                    statusDecors[i] = 1;
+                    statusDecors[i] = (int)StatusDecor.NotActive;
                     break;
 
                 case StatusDecor.Locked:
-                    statusDecors[i] = 2;
+                    statusDecors[i] = (int)StatusDecor.Locked;
                     break;
             }
         }
