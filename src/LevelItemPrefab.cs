@@ -29,7 +29,6 @@ public class LevelItemPrefab : MonoBehaviour {
     {
         yield return new WaitForEndOfFrame();
         faceDecor = GetComponentInChildren<DecorableFace>();
-        Vector3 scaleDecor = new Vector3(faceDecor.transform.parent.GetComponent<RectTransform>().rect.width / 256, faceDecor.transform.parent.GetComponent<RectTransform>().rect.height / 256, 1f);
         Singleton<ShopManager>.Instance.SetDecor(faceDecor,false);
     }
     public void UpdateLevelInfo(int _indexLevel, StatusLevel _statusLevel) {
