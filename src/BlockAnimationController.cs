@@ -64,9 +64,9 @@ public class BlockAnimationController : MonoBehaviour {
 	void Update () {
 		if (blockAnimator != null)
 		{
-			// IsFalling is true while speed along the gravity axis is under 2.5. So this branch
+			// IsNotFalling is true while speed along the gravity axis is under 2.5. So this branch
 			// covers slow or resting blocks: Falling is cleared and a blink may fire.
-			if(IsFalling())
+			if(IsNotFalling())
 			{
 				blockAnimator.SetBool("Falling",false);
 				// Random.value * 100 lies in 0..100, so with percentOfBlinking 5 there is about a
@@ -88,7 +88,7 @@ public class BlockAnimationController : MonoBehaviour {
 		}
 	}
 
-	public bool IsFalling()
+	public bool IsNotFalling()
 	{
 		// Left and Right measure x speed. Up, Down and None measure y.
 		float velocity = gravityTypeBlock == GravityType.Left || gravityTypeBlock == GravityType.Right ? Mathf.Abs(rigidbody2D.velocity.x) : Mathf.Abs(rigidbody2D.velocity.y);
