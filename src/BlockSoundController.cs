@@ -7,15 +7,15 @@ public class BlockSoundController : MonoBehaviour {
 	public AudioClip[] scream;
 	public AudioClip hitClip;
 	[HideInInspector]public AudioSource audioSourceOther;
-	float dt;
+	float lastHitSoundTime;
 	/// <summary>
-	/// dt starts at Awake, so hit sounds are muted for the first 2 seconds and then limited to one
-	/// per 2 seconds.
+	/// lastHitSoundTime starts at Awake, so hit sounds are muted for the first 2 seconds and then
+	/// limited to one per 2 seconds.
 	/// </summary>
 	float delayBetweenHitSoundAfterStart = 2f;
 	void Awake(){
 		audioSourceOther = GetComponent<AudioSource>();
-		dt = Time.realtimeSinceStartup;
+		lastHitSoundTime = Time.realtimeSinceStartup;
 	}
 	/// <summary>
 	/// Volume drops by 2 per second, so a full-volume source goes silent in about 0.5 s. The loop
@@ -86,9 +86,9 @@ public class BlockSoundController : MonoBehaviour {
 	public void PlayHitSound()
 	{
 		// Real time ignores Time.timeScale, so the gap holds while paused.
-		if ( Time.realtimeSinceStartup - dt> delayBetweenHitSoundAfterStart){
+		if ( Time.realtimeSinceStartup - lastHitSoundTime> delayBetweenHitSoundAfterStart){
 			audioSourceOther.PlayOneShot(hitClip);
-			dt = Time.realtimeSinceStartup;
+			lastHitSoundTime = Time.realtimeSinceStartup;
 		}
 	}
 }
