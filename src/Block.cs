@@ -10,19 +10,19 @@ public class Block : MonoBehaviour {
 	Rigidbody2D rigidbody2D;
 	ConstantForce2D constantForce;
 	Transform faceBlock;
-	DecorableFace decaorateContainer;
+	DecorableFace decorateContainer;
 	BlockSoundController blockSoundController;
 	float speed;
 	[HideInInspector]public bool isMoving = true;
     void Awake(){
 		constantForce = GetComponent<ConstantForce2D>();
         rigidbody2D = GetComponent<Rigidbody2D>();
-		decaorateContainer = GetComponentInChildren<DecorableFace>();
+		decorateContainer = GetComponentInChildren<DecorableFace>();
 		blockSoundController = GetComponentInChildren<BlockSoundController>();
 		faceBlock = transform.Find("Face");
-		if (decaorateContainer != null)
+		if (decorateContainer != null)
 		{
-			ShopManager.Instance.SetDecor(decaorateContainer, true);
+			ShopManager.Instance.SetDecor(decorateContainer, true);
 		}
 		// None makes the block kinematic with no force, so physics never moves it.
 		if (GravityType == GravityType.None)

@@ -10,7 +10,7 @@ public class MusicManager : SingletonPrefab<MusicManager> {
   
     private AudioSource m_audioSourceMain;
 
-    private AudioSource currentAudoSourceMusic;
+    private AudioSource currentAudioSourceMusic;
 
     public float durationFadeInOutEddectBetweenSong = 1f;
 
@@ -21,7 +21,7 @@ public class MusicManager : SingletonPrefab<MusicManager> {
 
         m_audioSourceMain.enabled = true;
 
-        // Playlist runs only until its first wait here, so SeMainMusic sets currentAudoSourceMusic
+        // Playlist runs only until its first wait here, so SeMainMusic sets currentAudioSourceMusic
         // before the loop first reads it.
         StartCoroutine("Playlist");
 
@@ -36,33 +36,33 @@ public class MusicManager : SingletonPrefab<MusicManager> {
         while (true) {
             yield return new WaitForSeconds(1f);
             
-            if (currentAudoSourceMusic.clip != null)
+            if (currentAudioSourceMusic.clip != null)
             {
      
                 // Fading out starts in the last durationFadeInOutEddectBetweenSong seconds: a 120
                 // s clip with the default 1 starts fading at 119 s.
-                if (currentAudoSourceMusic.time >= currentAudoSourceMusic.clip.length - durationFadeInOutEddectBetweenSong)
+                if (currentAudioSourceMusic.time >= currentAudioSourceMusic.clip.length - durationFadeInOutEddectBetweenSong)
                 {
                     StartCoroutine(FadeAudio(durationFadeInOutEddectBetweenSong, Fade.Out));
                 }
             }
 
-            if (!currentAudoSourceMusic.isPlaying)
+            if (!currentAudioSourceMusic.isPlaying)
             {
                 StartCoroutine(FadeAudio(durationFadeInOutEddectBetweenSong, Fade.In));
                 // Moves to the next clip and wraps back to index 0 after the last one.
                 if (i != SingletonPrefab<CyneVik.GameConstructor.GameConstructor>.Instance.musicMain.Length - 1)
                 {
                     i++;
-                    currentAudoSourceMusic.clip = SingletonPrefab<CyneVik.GameConstructor.GameConstructor>.Instance.musicMain[i];
-                    currentAudoSourceMusic.Play();
+                    currentAudioSourceMusic.clip = SingletonPrefab<CyneVik.GameConstructor.GameConstructor>.Instance.musicMain[i];
+                    currentAudioSourceMusic.Play();
                 }
 
                 else
                 {
                     i = 0;
-                    currentAudoSourceMusic.clip = SingletonPrefab<CyneVik.GameConstructor.GameConstructor>.Instance.musicMain[i];
-                    currentAudoSourceMusic.Play();
+                    currentAudioSourceMusic.clip = SingletonPrefab<CyneVik.GameConstructor.GameConstructor>.Instance.musicMain[i];
+                    currentAudioSourceMusic.Play();
 
                 }
 
@@ -78,9 +78,9 @@ public class MusicManager : SingletonPrefab<MusicManager> {
     public void UpdateMusicStatus() {
         // Keeps music apart from AudioListener.volume, which SoundManager sets to 0 to mute
         // effects.
-        currentAudoSourceMusic.ignoreListenerVolume = true;
+        currentAudioSourceMusic.ignoreListenerVolume = true;
 
-        currentAudoSourceMusic.volume = GetVolumeMusic();
+        currentAudioSourceMusic.volume = GetVolumeMusic();
 
     }
 
@@ -90,8 +90,8 @@ public class MusicManager : SingletonPrefab<MusicManager> {
     }
 
     public void SeMainMusic() {
-        currentAudoSourceMusic = m_audioSourceMain;
-        currentAudoSourceMusic.enabled = true; 
+        currentAudioSourceMusic = m_audioSourceMain;
+        currentAudioSourceMusic.enabled = true; 
         UpdateMusicStatus();
     }
     #region FADING_AUDIO
@@ -106,7 +106,7 @@ public class MusicManager : SingletonPrefab<MusicManager> {
     /// </summary>
     public void FadeIn() {
         
-        if (currentAudoSourceMusic.volume <= 0f && PlayerPrefsX.GetBool("musicOn", true)) {
+        if (currentAudioSourceMusic.volume <= 0f && PlayerPrefsX.GetBool("musicOn", true)) {
             StartCoroutine(FadeAudio(1f, Fade.In));
         }
     }
@@ -115,7 +115,7 @@ public class MusicManager : SingletonPrefab<MusicManager> {
     /// Fade the volume Out when music OFF
     /// </summary>
     public void FadeOut() {
-        if (currentAudoSourceMusic.volume >= 1f && !PlayerPrefsX.GetBool("musicOn", true))
+        if (currentAudioSourceMusic.volume >= 1f && !PlayerPrefsX.GetBool("musicOn", true))
         {
           
            
@@ -136,7 +136,7 @@ public class MusicManager : SingletonPrefab<MusicManager> {
         float step = 1f / time;
         while (i <= 1f) {
             i += step * Time.deltaTime;
-            currentAudoSourceMusic.volume = Mathf.Lerp(start, end, i) * GetVolumeMusic();
+            currentAudioSourceMusic.volume = Mathf.Lerp(start, end, i) * GetVolumeMusic();
             yield return new WaitForSeconds(step * Time.deltaTime);
         }
     }
